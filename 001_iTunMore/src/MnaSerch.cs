@@ -32,9 +32,9 @@ namespace iTunMore
 		public DataRow GetDataRow(string filPath, TagID tagID, string srchStr)
 		{
 			DataRow retRow ;
-			// TagID.Album selects the iTunes info frame as content; any other value selects the
-			// comment tag.
-			if (tagID == TagID.Album)
+			// TagID.Lyric selects the iTunes info frame (the lyrics) as content; any other value
+			// selects the comment tag.
+			if (tagID == TagID.Lyric)
 			{
 				List<MP3Frame> frms = new List<MP3Frame>();
 				try

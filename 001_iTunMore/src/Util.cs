@@ -12,11 +12,11 @@ using iTunMore;
 namespace iTunMore{
     public class Util{
         /// <summary>
-		/// orgStrがsrchStrにマッチするかどうか Containt.FulPrtなら完全マッチを調べる
+		/// orgStrがsrchStrにマッチするかどうか Containt.Fullなら完全マッチを調べる
 		/// </summary>
 		public static bool IsMatchStr(string orgStr, string srchStr, Containt FulPrt)
 		{
-			if (FulPrt==Containt.FulPrt)
+			if (FulPrt==Containt.Full)
 			{
 				if (srchStr == "")
 				{

@@ -214,9 +214,9 @@ namespace iTunMore
          searchPara.serchTag = searchTag;
 
          if (radFulMch.Checked == false)
-            searchPara.partFull = Containt.part;
+            searchPara.partFull = Containt.Part;
          else
-            searchPara.partFull = Containt.ful;
+            searchPara.partFull = Containt.Full;
 
          bgwSerch.WorkerSupportsCancellation = true;
          bgwSerch.WorkerReportsProgress = true;
@@ -552,6 +552,7 @@ namespace iTunMore
          else
          {
             userSpPList = moreLib.CreatePList(newLstName);
+            moreLib.UserPList = userSpPList;
             //数を増やしたので、同じく再設定を
             dispCombo.SetLstBxPL(lstPList, userSpPList);
 
@@ -771,7 +772,7 @@ namespace iTunMore
                      replaCount++;
                   }
                   break;
-               case TagID.Title:
+               case TagID.Name:
                   setReplaStr = SetReplaceStr(trk.Name);
                   if (setReplaStr != batchPara.IMINASI)
                   {
@@ -1085,7 +1086,7 @@ namespace iTunMore
                case TagID.Comment:
                   valueStr = trk.Comment;
                   break;
-               case TagID.Title:
+               case TagID.Name:
                   valueStr = trk.Name;
                   break;
                case TagID.Genre:
@@ -1155,7 +1156,7 @@ namespace iTunMore
                case TagID.Comment:
                   valueStr = trk.Comment;
                   break;
-               case TagID.Title:
+               case TagID.Name:
                   valueStr = trk.Name;
                   break;
                case TagID.Genre:
@@ -1370,7 +1371,7 @@ namespace iTunMore
          if (radComme.Checked)
             mnaPara.serchTag = TagID.Comment;
          else
-            mnaPara.serchTag = TagID.Lyrics;
+            mnaPara.serchTag = TagID.Lyric;
 
          // Passing false runs the background worker. true would run the blocking variant.
          ComeLyrcSerch(mnaPara, false);
@@ -1396,7 +1397,7 @@ namespace iTunMore
             btnMnaSerch.Enabled = false;
             btnMnaSrchCan.Enabled = true;
 
-            if (_p.serchTag == TagID.Lyrics)
+            if (_p.serchTag == TagID.Lyric)
             {
                statusLabel.Text = "歌詞検索中";
             }
@@ -1438,7 +1439,7 @@ namespace iTunMore
          DispDGV dsPGV = new DispDGV(DGVSerch, dgvMna);
 
          mnaPara.serchStr = this.txtPLSerch.Text.Trim();
-         mnaPara.serchTag = TagID.Lyrics;
+         mnaPara.serchTag = TagID.Lyric;
          DispDGV GetPath = new DispDGV(DGVSerch, dgvMna);
          // Target files are the checked paths of the search grid (tab index 0), so lyrics are
          // searched only among tracks listed there.

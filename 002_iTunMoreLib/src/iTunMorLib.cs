@@ -87,9 +87,8 @@ namespace iTunMoreLib
                     case TagID.Artist:
                         torgStr = songTrack.Artist;
                         break;
-                    // Composer is never read, so the target stays "" and a Part search for ""
-                    // still matches every track.
                     case TagID.Composer:
+                        torgStr = songTrack.Composer;
                         break;
                     case TagID.Name:
                         torgStr = songTrack.Name;
