@@ -57,7 +57,7 @@ namespace iTunMoreLib
            int ndindx = line.LastIndexOf ("｜");
             // With only one bar, sindx equals ndindx, so the pattern becomes "" and the
             // replacement is the text after the bar.
-            retLst.Patern =line.Substring (sindx +1,ndindx -sindx -1);
+            retLst.Patern = (ndindx > sindx) ? line.Substring (sindx +1,ndindx -sindx -1) : "";
             retLst.ReplStr = line.Substring (ndindx +1, line.Length - ndindx -1);
            return retLst;
         }

@@ -3,6 +3,8 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Diagnostics;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -166,6 +168,8 @@ namespace iTunMore.Tests
 			dgv.Rows[row].Selected = true;
 		}
 
+		public int Row(DataTable table, string column, string value) => table.Rows.IndexOf(table.Rows.Cast<DataRow>().Single(r => r[column].ToString() == value));
+
 		public List<string> Column(DataTable table, string column) => table.Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToList();
 
 		public static List<string> Names(IITTrackCollection tracks)
@@ -177,5 +181,28 @@ namespace iTunMore.Tests
 		}
 
 		public List<string> Playlist(string name) => Names(Lib.UserPList.Find(p => p.Name == name).Tracks);
+
+		/// <summary>
+		/// Puts a folder first on PATH whose EXPLORER.EXE runs the stand-in stubs/EXPLORER.EXE with
+		/// its output in the returned log file.
+		/// </summary>
+		public static string Explorer()
+		{
+			string dir = NewDir(), log = Path.Combine(dir, "explorer.log");
+			File.WriteAllText(Path.Combine(dir, "EXPLORER.EXE"),
+				"#!/bin/sh\nexec \"" + Path.Combine(Root, "stubs", "EXPLORER.EXE") + "\" \"$@\" > \"" + log + "\"\n");
+			Process.Start("chmod", "+x " + Path.Combine(dir, "EXPLORER.EXE")).WaitForExit();
+			Environment.SetEnvironmentVariable("PATH", dir + ":" + Environment.GetEnvironmentVariable("PATH"));
+			return log;
+		}
+
+		/// <summary>一覧印刷 through a preview controller: the pages it printed.</summary>
+		public static int PrintedPages(App app)
+		{
+			var controller = new PreviewPrintController();
+			app.Get<PrintDocument>("printDoc").PrintController = controller;
+			app.Menu("一覧印刷ToolStripMenuItem");
+			return controller.GetPreviewPageInfo().Length;
+		}
 	}
 }

@@ -107,5 +107,34 @@ namespace iTunMore.Tests
 				Assert.Equal(new[] { "夏の夕立" }, app.Column(app.Mna, "Title"));
 			});
 		}
+
+		[Fact]
+		public void GridMenu_CopiesCheckedFiles_ShowsFileInExplorer_PrintsPagesByRows()
+		{
+			string desktop = App.NewDir();
+			Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
+			App.Run(app =>
+			{
+				app.ShowPlaylist("お気に入り");
+				app.Get<DataGridView>("DGVSerch").ClearSelection();
+				app.Menu("ファイル転送ToolStripMenuItem");
+				Assert.Equal("転送する曲がありません", app.Messages.Single());
+
+				app.Select("DGVSerch", 1);
+				app.Menu("ファイル転送ToolStripMenuItem");
+				Assert.Equal("3個のファイルを転送しました", app.Messages.Last());
+				Assert.Equal(new[] { "01.mp3", "03.mp3", "05.mp3" }, Directory.GetFiles(desktop).Select(Path.GetFileName).OrderBy(f => f));
+
+				string log = App.Explorer();
+				app.Menu("エクスプローラで表示ToolStripMenuItem");
+				app.Wait(() => File.Exists(log) && File.ReadAllText(log) != "");
+				Assert.Equal("EXPLORER.EXE: show " + Path.Combine(App.Sample, "03.mp3") + " (exists)\n", File.ReadAllText(log));
+
+				Assert.Equal(1, App.PrintedPages(app));
+				for (int i = 0; i < 100; i++)
+					app.Songs.Rows.Add(true, "曲" + i, "アーティスト", "アルバム", "ジャンル", "パス", "");
+				Assert.True(App.PrintedPages(app) > 1);
+			});
+		}
 	}
 }
