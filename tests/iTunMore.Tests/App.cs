@@ -21,7 +21,7 @@ namespace iTunMore.Tests
 {
 	/// <summary>
 	/// The real mainForm started as Program.Main starts it, on the sample library, in a work folder
-	/// of its own and on a UI thread of its own. Modal message boxes and dialogs are answered with
+	/// of its own, on the tests' UI thread. Modal message boxes and dialogs are answered with
 	/// Answer and their texts kept in Messages.
 	/// </summary>
 	class App

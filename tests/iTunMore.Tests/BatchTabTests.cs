@@ -23,6 +23,7 @@ namespace iTunMore.Tests
 			app.Click("B_btnRepla");
 		}
 
+		// Job 13, all tracks, with the rules of mainForm.SetReplaceStr.
 		[Fact]
 		public void RewriteAllTracks_WholeValueCaseSensitive_EmptySearchFillsEmptyTags_BothEmptyRefused()
 		{
@@ -45,6 +46,7 @@ namespace iTunMore.Tests
 			});
 		}
 
+		// Job 13, listed tracks.
 		[Fact]
 		public void RewriteListedTracks_OnlyCheckedRows_NoListIsRefused()
 		{
@@ -62,6 +64,7 @@ namespace iTunMore.Tests
 			});
 		}
 
+		// Job 14.
 		[Fact]
 		public void GenreNormalisation_ReplacesEveryMatchingGenre_EmptyReplacementRefused()
 		{

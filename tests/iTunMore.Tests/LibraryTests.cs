@@ -24,6 +24,7 @@ namespace iTunMore.Tests
 			return table;
 		}
 
+		// Job 16; a composer search reads the composer.
 		[Fact]
 		public void SearchTracks_PartIgnoresCase_FullMatchesExactly_ComposerIsRead()
 		{
@@ -34,6 +35,7 @@ namespace iTunMore.Tests
 			Assert.Equal(new[] { "ブルーノート", "Hello World" }, lib.SearchTracks("", TagID.Composer, Containt.Full).Select(t => t.Name));
 		}
 
+		// Job 16.
 		[Fact]
 		public void TopSearches_FillTheCallersTable()
 		{
@@ -50,6 +52,7 @@ namespace iTunMore.Tests
 			Assert.Equal("Night Drive", table.Rows.Cast<DataRow>().Single()["Name"]);
 		}
 
+		// Job 16.
 		[Fact]
 		public void BatchReplace_NormalAndRegex()
 		{
@@ -62,6 +65,7 @@ namespace iTunMore.Tests
 			Assert.Equal(new[] { "J-Pop", "J-Pop", "Rock", "Rock", "jazz", "J-Pop" }, lib.SearchTracks("", TagID.Genre, Containt.Part).Select(t => t.Genre));
 		}
 
+		// Job 16.
 		[Fact]
 		public void Playlists_SameNameCheckAndCreate()
 		{
@@ -71,6 +75,7 @@ namespace iTunMore.Tests
 			Assert.Equal(new[] { "お気に入り", "ドライブ", "ジャンル別", "新規" }, lib.CreatePList("新規").Select(p => p.Name));
 		}
 
+		// Job 16, with the line rules of Utils.GetPatern.
 		[Fact]
 		public void LoadRegxPatrn_SkipsCommentsAndLinesWithoutName_BarsInsideThePatternStay()
 		{
@@ -83,6 +88,7 @@ namespace iTunMore.Tests
 			Assert.Throws<FileNotFoundException>(() => lib.LoadRegxPatrn(file + ".none"));
 		}
 
+		// Job 16.
 		[Fact]
 		public void Utils_RegxMatchAndReplaceIgnoreCase()
 		{

@@ -23,6 +23,7 @@ namespace iTunMore.Tests
 			app.Click("btnMnaSerch");
 		}
 
+		// Job 9; the lyrics are read, not the comments.
 		[Fact]
 		public void FolderSearch_FindsLyricsOrComments_SubfoldersOnlyWhenRecursive()
 		{
@@ -46,6 +47,7 @@ namespace iTunMore.Tests
 			});
 		}
 
+		// Job 10.
 		[Fact]
 		public void ClickResult_ShowsWholeTextWithHitsMarked_PrintSavesHeaderAndText()
 		{
@@ -75,6 +77,7 @@ namespace iTunMore.Tests
 			});
 		}
 
+		// Job 11.
 		[Fact]
 		public void FolderPresets_DropFolder_OverwriteAndDelete()
 		{
@@ -108,6 +111,7 @@ namespace iTunMore.Tests
 		static DragEventArgs Drop(params string[] paths) =>
 			new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
 
+		// Job 12.
 		[Fact]
 		public void ResultGridMenu_CopiesCheckedFiles_DoubleClickShowsFileInExplorer()
 		{

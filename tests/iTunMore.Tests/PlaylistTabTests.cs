@@ -12,6 +12,7 @@ namespace iTunMore.Tests
 	/// <summary>Jobs 2 to 8: the tab プレイリスト・検索.</summary>
 	public class PlaylistTabTests
 	{
+		// Job 2.
 		[Fact]
 		public void TagSearch_PartIgnoresCase_FullFindsBlankTags_EmptyPartIsRefused()
 		{
@@ -32,6 +33,7 @@ namespace iTunMore.Tests
 			});
 		}
 
+		// Job 3.
 		[Fact]
 		public void ShowPlaylist_ListsItsTracks()
 		{
@@ -44,6 +46,7 @@ namespace iTunMore.Tests
 			});
 		}
 
+		// Job 4; a name made earlier in the same run is refused too.
 		[Fact]
 		public void NewPlaylist_IsListed_EmptyAndSameNameMadeInThisRunAreRefused()
 		{
@@ -59,6 +62,7 @@ namespace iTunMore.Tests
 			});
 		}
 
+		// Job 5.
 		[Fact]
 		public void AddTracks_AddsOnlyCheckedRows_NoPlaylistIsRefused()
 		{
@@ -77,6 +81,7 @@ namespace iTunMore.Tests
 			});
 		}
 
+		// Job 6.
 		[Fact]
 		public void ClearGrid_EmptiesTheList()
 		{
@@ -90,6 +95,7 @@ namespace iTunMore.Tests
 			});
 		}
 
+		// Job 7; the lyrics are read, not the comments.
 		[Fact]
 		public void LyricsSearch_SearchesTheListedTracksLyrics_EmptyListIsRefused()
 		{
@@ -108,6 +114,7 @@ namespace iTunMore.Tests
 			});
 		}
 
+		// Job 8.
 		[Fact]
 		public void GridMenu_CopiesCheckedFiles_ShowsFileInExplorer_PrintsPagesByRows()
 		{

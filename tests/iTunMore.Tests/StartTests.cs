@@ -8,6 +8,7 @@ namespace iTunMore.Tests
 	/// <summary>Jobs 1 and 15: start, and the settings saved on close.</summary>
 	public class StartTests
 	{
+		// Job 1.
 		[Fact]
 		public void Start_FillsPlaylistsTagCombosAndPatterns()
 		{
@@ -23,6 +24,7 @@ namespace iTunMore.Tests
 			});
 		}
 
+		// Job 15.
 		[Fact]
 		public void Close_SavesSizeAndFolderPresets_NextStartRestoresThem()
 		{
@@ -44,6 +46,7 @@ namespace iTunMore.Tests
 			}, dir);
 		}
 
+		// FileUtil.LoadIniFile on a broken file.
 		[Fact]
 		public void Start_WithBrokenSettingsFile_UsesDefaults()
 		{
