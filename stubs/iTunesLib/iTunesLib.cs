@@ -180,7 +180,7 @@ namespace iTunesLib
 			source.playlists.Add(library);
 			foreach (XElement t in root.Elements("track"))
 			{
-				object track = new ITTrack
+				var track = new ITTrack
 				{
 					trackID = (int)t.Attribute("id"),
 					Name = (string)t.Attribute("name"),
@@ -192,8 +192,9 @@ namespace iTunesLib
 					KindAsString = (string)t.Attribute("kind"),
 					Location = Path.Combine(dir, (string)t.Attribute("location")),
 				};
-				library.AddTrack(ref track);
-				byId[(int)t.Attribute("id")] = (IITTrack)track;
+				object added = track;
+				library.AddTrack(ref added);
+				byId[track.trackID] = track;
 			}
 			foreach (XElement p in root.Elements("playlist"))
 			{

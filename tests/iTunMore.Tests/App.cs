@@ -172,15 +172,11 @@ namespace iTunMore.Tests
 
 		public List<string> Column(DataTable table, string column) => table.Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToList();
 
-		public static List<string> Names(IITTrackCollection tracks)
-		{
-			var names = new List<string>();
-			for (int i = 1; i <= tracks.Count; i++)
-				names.Add(tracks[i].Name);
-			return names;
-		}
+		/// <summary>One tag of every track of a 1-based track collection, in order.</summary>
+		public static List<string> Tags(IITTrackCollection tracks, Func<IITTrack, string> tag) =>
+			Enumerable.Range(1, tracks.Count).Select(i => tag(tracks[i])).ToList();
 
-		public List<string> Playlist(string name) => Names(Lib.UserPList.Find(p => p.Name == name).Tracks);
+		public List<string> Playlist(string name) => Tags(Lib.UserPList.Find(p => p.Name == name).Tracks, t => t.Name);
 
 		/// <summary>
 		/// Puts a folder first on PATH whose EXPLORER.EXE runs the stand-in stubs/EXPLORER.EXE with

@@ -9,11 +9,7 @@ namespace iTunMore.Tests
 	/// <summary>Jobs 13 and 14: the tab 一括処理.</summary>
 	public class BatchTabTests
 	{
-		static List<string> Tags(App app, System.Func<IITTrack, string> tag)
-		{
-			IITTrackCollection tracks = app.Lib.Itunes.LibraryPlaylist.Tracks;
-			return Enumerable.Range(1, tracks.Count).Select(i => tag(tracks[i])).ToList();
-		}
+		static List<string> Tags(App app, System.Func<IITTrack, string> tag) => App.Tags(app.Lib.Itunes.LibraryPlaylist.Tracks, tag);
 
 		static void Rewrite(App app, string tag, string search, string replace)
 		{
