@@ -1741,6 +1741,8 @@ namespace iTunMore
 
          FileUtil fUtil = new FileUtil();
          fUtil.CopyTrackToDir(fileList);
+         if (fUtil.CopyFoldr != "")
+            distCopyDir = fUtil.CopyFoldr;
 
          MessageBox.Show(fileList.Count.ToString() + "個のファイルを転送しました");
       }

@@ -120,6 +120,7 @@ namespace iTunMore.Tests
 		{
 			string desktop = App.NewDir();
 			Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
+			string dir = App.NewDir();
 			App.Run(app =>
 			{
 				app.ShowPlaylist("お気に入り");
@@ -141,7 +142,9 @@ namespace iTunMore.Tests
 				for (int i = 0; i < 100; i++)
 					app.Songs.Rows.Add(true, "曲" + i, "アーティスト", "アルバム", "ジャンル", "パス", "");
 				Assert.True(App.PrintedPages(app) > 1);
-			});
+			}, dir);
+			// The folder copied into is the copy folder saved on close.
+			Assert.Contains("<distCopyFolder>" + desktop + "</distCopyFolder>", File.ReadAllText(Path.Combine(dir, "InitData.xml")));
 		}
 	}
 }
