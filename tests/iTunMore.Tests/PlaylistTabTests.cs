@@ -1,9 +1,6 @@
 using System;
-using System.Data;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
