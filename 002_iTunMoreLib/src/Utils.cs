@@ -26,6 +26,7 @@ namespace iTunMoreLib
                 throw;
             }
             // Reads to end of file; blank, comment and malformed lines are skipped, not reported.
+            using (wReader)
             for (string line = "";; )
             {
                 line = wReader.ReadLine();
@@ -92,32 +93,34 @@ namespace iTunMoreLib
                     break;
 
             }
-            // iTunes search matches substrings, so searching "Love" can also rename a track titled
-            // "Lovely".
+            // iTunes search matches substrings, so only the hits whose whole value equals oldStr are
+            // rewritten, as for genres; "Love" does not rename a track titled "Lovely".
             IITTrackCollection itTracks = mainPList.Search(oldStr, tgSrch);
+            int cnt = 0;
             for (int i = 1; i <= itTracks.Count; i++)
             {
                 IITTrack itTrack = itTracks[i];
                 switch (tag )
                 {
                     case TagID.Album:
-                        itTrack.Album = relStr;
+                        if (itTrack.Album == oldStr) { itTrack.Album = relStr; cnt++; }
                         break;
                     case TagID.Artist:
-                        itTrack.Artist = relStr;
+                        if (itTrack.Artist == oldStr) { itTrack.Artist = relStr; cnt++; }
                         break;
                     case TagID.Composer:
-                        itTrack.Composer = relStr;
+                        if (itTrack.Composer == oldStr) { itTrack.Composer = relStr; cnt++; }
                         break;
                     case TagID.Name:
-                        itTrack.Name = relStr;
+                        if (itTrack.Name == oldStr) { itTrack.Name = relStr; cnt++; }
                         break;
                     default:
                         break;
                 }
             }
-            // Returns the number of hits; for tags the loop does not write, nothing is changed.
-            return itTracks.Count;
+            // Returns the number of tracks changed; for tags the loop does not write, nothing is
+            // changed.
+            return cnt;
 
         }
         /// <summary>

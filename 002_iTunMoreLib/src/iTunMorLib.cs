@@ -256,14 +256,19 @@ namespace iTunMoreLib
         public int topSerchSongs(TagID tag, string srchStr, ref DataTable songTable)
         {
             IITTrackCollection itTrackCol;
-            // Both branches search song names, so tag does not change the result.
+            // Artist, Album and Composer search their own field; any other tag but Name searches all
+            // fields, as iTunes has no search field for it.
             if (tag == TagID.Name)
             {
                 itTrackCol = mainPList.Search(srchStr, ITPlaylistSearchField.ITPlaylistSearchFieldSongNames);
             }
             else
             {
-                itTrackCol = mainPList.Search(srchStr, ITPlaylistSearchField.ITPlaylistSearchFieldSongNames);
+                ITPlaylistSearchField field = ITPlaylistSearchField.ITPlaylistSearchFieldAll;
+                if (tag == TagID.Artist) field = ITPlaylistSearchField.ITPlaylistSearchFieldArtists;
+                else if (tag == TagID.Album) field = ITPlaylistSearchField.ITPlaylistSearchFieldAlbums;
+                else if (tag == TagID.Composer) field = ITPlaylistSearchField.ITPlaylistSearchFieldComposers;
+                itTrackCol = mainPList.Search(srchStr, field);
             }
             songTable.Rows.Clear();
             for (int i = 1; i <= itTrackCol.Count; i++)

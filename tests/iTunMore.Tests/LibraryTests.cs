@@ -35,7 +35,7 @@ namespace iTunMore.Tests
 			Assert.Equal(new[] { "ブルーノート", "Hello World" }, lib.SearchTracks("", TagID.Composer, Containt.Full).Select(t => t.Name));
 		}
 
-		// Job 16.
+		// Job 16; topSerchSongs searches the tag asked for.
 		[Fact]
 		public void TopSearches_FillTheCallersTable()
 		{
@@ -48,16 +48,17 @@ namespace iTunMore.Tests
 			lib.topSerchSongName("light", ref table);
 			Assert.Empty(table.Rows);
 
-			Assert.Equal(1, lib.topSerchSongs(TagID.Artist, "night", ref table));
-			Assert.Equal("Night Drive", table.Rows.Cast<DataRow>().Single()["Name"]);
+			Assert.Equal(2, lib.topSerchSongs(TagID.Artist, "sunrise", ref table));
+			Assert.Equal(new[] { "Morning Light", "Night Drive" }, table.Rows.Cast<DataRow>().Select(r => r["Name"]));
 		}
 
-		// Job 16.
+		// Job 16; a normal replace takes whole values only.
 		[Fact]
 		public void BatchReplace_NormalAndRegex()
 		{
 			iTunMorLib lib = Start();
-			Assert.Equal(2, lib.topBatchReplace(TagID.Artist, "sunrise", "Sunrise Band", Regx.normal));
+			Assert.Equal(0, lib.topBatchReplace(TagID.Album, "First", "1st", Regx.normal));
+			Assert.Equal(2, lib.topBatchReplace(TagID.Artist, "The Sunrise Band", "Sunrise Band", Regx.normal));
 			Assert.Equal(1, lib.topBatchReplace(TagID.Genre, "rock", "Rock", Regx.normal));
 			Assert.Equal(3, lib.topBatchReplace(TagID.Genre, "^j[- ]?pop$", "J-Pop", Regx.Regx));
 			Assert.Equal(0, lib.topBatchReplace(TagID.Album, ".", "x", Regx.Regx));
