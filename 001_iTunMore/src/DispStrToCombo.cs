@@ -58,7 +58,8 @@ namespace iTunMore
 			{
 				lstPList.Items.Add(list.Name);
 			}
-			lstPList.SelectedIndex = 0;
+			if (lstPList.Items.Count > 0)
+				lstPList.SelectedIndex = 0;
 		}
 
 		/// <summary>

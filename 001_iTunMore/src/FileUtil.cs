@@ -30,6 +30,7 @@ namespace iTunMore
 			f.ShowNewFolderButton = true;
 			if (f.ShowDialog() == DialogResult.OK)
 				selctedPath = f.SelectedPath;
+			f.Dispose();
 			if (selctedPath == "")
 				return;
 

@@ -421,8 +421,9 @@ namespace iTunMore
          B_btnRegxCan.Enabled = true;
          statusLabel.Text = "書き換え中";
          statusBar.Minimum = 0;
-         // The bar maximum reuses allTracksCount from the last load, search or rewrite. The regex
-         // worker reports once per library track.
+         // The regex worker reports once per library track, so the bar maximum is the library's
+         // track count.
+         allTracksCount = moreLib.Itunes.LibraryPlaylist.Tracks.Count;
          statusBar.Maximum = allTracksCount;
          statusBar.Value = 0;
          bgwBatRegx.WorkerReportsProgress = true;
@@ -663,6 +664,8 @@ namespace iTunMore
          if (e.Error != null)
          {
             statusLabel.Text = "エラー:" + e.Error.Message;
+            btnMnaSerch.Enabled = true;
+            btnMnaSrchCan.Enabled = false;
          }
          else if (e.Cancelled)
          {
@@ -934,6 +937,14 @@ namespace iTunMore
                   if (setReplaStr != batchPara.IMINASI)//全文置き換え
                   {
                      trk.Genre = setReplaStr;
+                     replaCount++;
+                  }
+                  break;
+               case TagID.Name:
+                  setReplaStr = SetReplaceStr(trk.Name);
+                  if (setReplaStr != batchPara.IMINASI)
+                  {
+                     trk.Name = setReplaStr;
                      replaCount++;
                   }
                   break;
@@ -1313,7 +1324,8 @@ namespace iTunMore
       private void btnDGVClear_Click(object sender, EventArgs e)
       {
          dsSongs.Tables[0].Rows.Clear();
-         searchPara.KEKAserchTracks.Clear();
+         if (searchPara.KEKAserchTracks != null)
+            searchPara.KEKAserchTracks.Clear();
 
          statusBar.Value = 0;
          statusLabel.Text = "待機中";
@@ -1356,9 +1368,13 @@ namespace iTunMore
          if (bgwMnaSerch.IsBusy) return;
 
          string folderPath = this.txtDirPath.Text;
+         if (!Directory.Exists(folderPath))
+         {
+            MessageBox.Show("フォルダ(ディレクトリ)でなくてはなりません");
+            return;
+         }
 
-         // Only *.mp3 files are scanned. Recursive mode includes every subfolder. A folder path
-         // that does not exist makes GetFiles throw.
+         // Only *.mp3 files are scanned. Recursive mode includes every subfolder.
          if (chkRecurse.Checked)
             mnaPara.targetFiles = Directory.GetFiles(folderPath, "*.mp3", SearchOption.AllDirectories);
          else
@@ -1568,6 +1584,7 @@ namespace iTunMore
       //このメニューを開くのに選んでいるリストボックス
       private void cntxtMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
       {
+         if (lstPList.SelectedItem == null) return;
          String PLName = lstPList.SelectedItem.ToString();
          txtPList.Text = PLName;
       }
@@ -1648,7 +1665,7 @@ namespace iTunMore
 
       /// <summary>
       /// Stored folders are keyed by path, with the display name as value. Overwriting removes the
-      /// selected combo item and adds the new name at the end.
+      /// path's old name from the combo and adds the new name at the end.
       /// </summary>
       private void btnNewDir_Click(object sender, EventArgs e)
       {
@@ -1678,9 +1695,9 @@ namespace iTunMore
             result = MessageBox.Show(msg, "", MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
             {
-               iniData.mnaSerchPath[path] = dirName;
                //メニューのアイテムから削除して
-               this.cmbDir.Items.Remove(this.cmbDir.SelectedItem);
+               this.cmbDir.Items.Remove(iniData.mnaSerchPath[path]);
+               iniData.mnaSerchPath[path] = dirName;
                //最後に
                this.cmbDir.Items.Add(dirName);
                this.cmbDir.SelectedIndex = this.cmbDir.Items.Count - 1;
@@ -1824,9 +1841,9 @@ namespace iTunMore
 
             //プレビューすると再設定されてしまうから
             prtHead.tabIdx = tabTask.SelectedIndex;
-            prtHead.serchStr = txtPLSerch.Text.Trim();
-            // SelectedItem must not be null here. Printing with no playlist selected throws.
-            prtHead.dirPList = lstPList.SelectedItem.ToString();
+            prtHead.serchStr = ((tabTask.SelectedIndex == 0) ? txtPLSerch.Text : txtMnaSerch.Text).Trim();
+            // The list tab names the playlist (none when none is selected), the other the folder.
+            prtHead.dirPList = (tabTask.SelectedIndex == 0) ? Convert.ToString(lstPList.SelectedItem) : txtDirPath.Text;
             prInComon.PrintPage = 1;
             
 
@@ -1834,8 +1851,8 @@ namespace iTunMore
 
             //dispStrに入れている対象タグ
             DispStrToCombo util = new DispStrToCombo();
-            prtHead.tag = util.StrToTag(cmbSrchTag.Text);
-            if (radHalfMch.Checked)
+            prtHead.tag = (tabTask.SelectedIndex == 0) ? util.StrToTag(cmbSrchTag.Text) : mnaPara.serchTag;
+            if ((tabTask.SelectedIndex == 0) ? radHalfMch.Checked : chkRecurse.Checked)
                prtHead.recuPart = true;
             else
                prtHead.recuPart = false;
@@ -2190,6 +2207,7 @@ namespace iTunMore
          }
          else if (e.Button == MouseButtons.Left)
          {
+            if (this.lstPList.SelectedItem == null) return;
             //プレイリスト選択
             IITUserPlaylist userPlst = this.userSpPList.Find((s) =>
                   s.Name == this.lstPList.SelectedItem.ToString());

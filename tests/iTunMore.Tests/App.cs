@@ -62,8 +62,11 @@ namespace iTunMore.Tests
 			thread.Start();
 		}
 
-		/// <summary>Starts the window in work folder dir (a new one when null), runs body, closes it.</summary>
-		public static void Run(Action<App> body, string dir = null)
+		/// <summary>
+		/// Starts the window in work folder dir (a new one when null) on library (the sample when
+		/// null), runs body, closes it.
+		/// </summary>
+		public static void Run(Action<App> body, string dir = null, string library = null)
 		{
 			Exception error = null;
 			var done = new ManualResetEventSlim();
@@ -74,7 +77,7 @@ namespace iTunMore.Tests
 					var app = new App { Dir = dir ?? NewDir() };
 					File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "正規化.txt"), Path.Combine(app.Dir, "正規化.txt"), true);
 					Environment.CurrentDirectory = app.Dir;
-					Environment.SetEnvironmentVariable("ITUNES_LIBRARY", Path.Combine(Sample, "library.xml"));
+					Environment.SetEnvironmentVariable("ITUNES_LIBRARY", library ?? Path.Combine(Sample, "library.xml"));
 					var timer = new System.Windows.Forms.Timer { Interval = 100 };
 					timer.Tick += (s, e) => app.AnswerDialogs();
 					timer.Start();

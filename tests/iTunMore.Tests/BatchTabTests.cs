@@ -42,7 +42,7 @@ namespace iTunMore.Tests
 			});
 		}
 
-		// Job 13, listed tracks.
+		// Job 13, listed tracks; a genre normalisation after it still counts the whole library.
 		[Fact]
 		public void RewriteListedTracks_OnlyCheckedRows_NoListIsRefused()
 		{
@@ -57,6 +57,10 @@ namespace iTunMore.Tests
 				Rewrite(app, "アルバム", "青い季節", "Blue Season");
 				Assert.Equal(new[] { "青い季節", "Blue Season" }, Tags(app, t => t.Album).Take(2));
 				Assert.Equal("1件書換えました", app.Get<ToolStripStatusLabel>("statusLabel").Text);
+
+				app.Click("B_btnRegxReplac");
+				Assert.Equal("3件書換えました", app.Get<ToolStripStatusLabel>("statusLabel").Text);
+				Assert.Equal(6, app.Get<ToolStripProgressBar>("statusBar").Maximum);
 			});
 		}
 

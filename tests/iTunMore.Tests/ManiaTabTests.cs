@@ -23,7 +23,7 @@ namespace iTunMore.Tests
 			app.Click("btnMnaSerch");
 		}
 
-		// Job 9; the lyrics are read, not the comments.
+		// Job 9; the lyrics are read, not the comments, and a missing folder is refused.
 		[Fact]
 		public void FolderSearch_FindsLyricsOrComments_SubfoldersOnlyWhenRecursive()
 		{
@@ -44,6 +44,9 @@ namespace iTunMore.Tests
 				FolderSearch(app, parent, false, "雨", recurse: true);
 				Assert.Equal(2, app.Mna.Rows.Count);
 				Assert.Equal("2件ありましました。", app.Get<ToolStripStatusLabel>("statusLabel").Text);
+
+				FolderSearch(app, App.Sample + "x", false, "雨");
+				Assert.Equal("フォルダ(ディレクトリ)でなくてはなりません", app.Messages.Single());
 			});
 		}
 

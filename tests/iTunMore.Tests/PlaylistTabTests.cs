@@ -78,14 +78,15 @@ namespace iTunMore.Tests
 			});
 		}
 
-		// Job 6.
+		// Job 6, also before anything was listed.
 		[Fact]
 		public void ClearGrid_EmptiesTheList()
 		{
 			App.Run(app =>
 			{
-				app.ShowPlaylist("ドライブ");
 				// The designer keeps this button hidden (Visible = false), so its handler is called.
+				app.Call("btnDGVClear_Click", null, EventArgs.Empty);
+				app.ShowPlaylist("ドライブ");
 				app.Call("btnDGVClear_Click", null, EventArgs.Empty);
 				Assert.Empty(app.Songs.Rows);
 				Assert.Equal("待機中", app.Get<ToolStripStatusLabel>("statusLabel").Text);

@@ -24,6 +24,27 @@ namespace iTunMore.Tests
 			});
 		}
 
+		// Job 1 on a library without playlists: no playlist is selected for a click on the list,
+		// the list menu or 一覧印刷.
+		[Fact]
+		public void Start_LibraryWithoutPlaylists_NothingNeedsASelectedPlaylist()
+		{
+			string library = Path.Combine(App.NewDir(), "library.xml");
+			File.WriteAllText(library, "<library><track id=\"1\" name=\"曲\" kind=\"MPEG オーディオファイル\" location=\""
+				+ Path.Combine(App.Sample, "01.mp3") + "\" /></library>");
+			App.Run(app =>
+			{
+				var list = app.Get<ListBox>("lstPList");
+				Assert.Empty(list.Items);
+				app.Call("lstPList_MouseDown", list, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+				app.Search("曲名", "曲");
+				var menu = app.Get<ContextMenuStrip>("cntxtMenuDGV");
+				app.Call("cntxtMenu_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items[0]));
+				Assert.Equal("", app.Get<TextBox>("txtPList").Text);
+				Assert.Equal(1, App.PrintedPages(app));
+			}, library: library);
+		}
+
 		// Job 15.
 		[Fact]
 		public void Close_SavesSizeAndFolderPresets_NextStartRestoresThem()
