@@ -14,28 +14,18 @@ namespace iTunMoreLib
         {
             List<RegxPatrn> rtList = new List<RegxPatrn>();
             
-            StreamReader wReader;
-            try
-            {
-                // Read with the system ANSI code page, so the pattern file must be saved in that
-                // encoding.
-                wReader = new StreamReader(file, Encoding.Default);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            // Read with the system ANSI code page, so the pattern file must be saved in that
+            // encoding.
             // Reads to end of file; blank, comment and malformed lines are skipped, not reported.
-            using (wReader)
+            using (StreamReader wReader = new StreamReader(file, Encoding.Default))
             for (string line = "";; )
             {
                 line = wReader.ReadLine();
                 if (line == null) break;
-                RegxPatrn tsetlst = GetPatern(line);
-                if (tsetlst == null) continue;
-                rtList.Add(tsetlst);
+                RegxPatrn patrn = GetPatern(line);
+                if (patrn == null) continue;
+                rtList.Add(patrn);
             }
-            wReader.Close();
             return rtList;
 
         }
@@ -49,18 +39,17 @@ namespace iTunMoreLib
             if (line == "") return null;
             // Lines starting with // are comments.
             if (line.StartsWith ("//")) return null;
-           RegxPatrn retLst = new RegxPatrn();
-           int sindx = 0;
-           sindx = line.IndexOf ("｜");
+           RegxPatrn retPatrn = new RegxPatrn();
+           int sindx = line.IndexOf ("｜");
             // No bar, or a bar at position 0 (an empty name), rejects the line.
             if (sindx <= 0) return null; 
-            retLst.Name = line.Substring (0,sindx);
+            retPatrn.Name = line.Substring (0,sindx);
            int ndindx = line.LastIndexOf ("｜");
             // With only one bar, sindx equals ndindx, so the pattern becomes "" and the
             // replacement is the text after the bar.
-            retLst.Patern = (ndindx > sindx) ? line.Substring (sindx +1,ndindx -sindx -1) : "";
-            retLst.ReplStr = line.Substring (ndindx +1, line.Length - ndindx -1);
-           return retLst;
+            retPatrn.Patern = (ndindx > sindx) ? line.Substring (sindx +1,ndindx -sindx -1) : "";
+            retPatrn.ReplStr = line.Substring (ndindx +1, line.Length - ndindx -1);
+           return retPatrn;
         }
         /// <summary>
         /// タグの置換え
@@ -168,8 +157,7 @@ namespace iTunMoreLib
                 {
                     // Replaces every match in the genre, ignoring case; relStr may use $1-style
                     // group references.
-                    string rep =RegxReplace (itTrack.Genre, patrn, relStr);
-                    itTrack.Genre = rep;
+                    itTrack.Genre = RegxReplace (itTrack.Genre, patrn, relStr);
                     cnt++;
                 }
             }
@@ -179,18 +167,14 @@ namespace iTunMoreLib
         //原文に正規表現置換え
         public string RegxReplace(string org, string patn, string chg)
         {
-            string retStr = "";
-            retStr =Regex.Replace(org, patn, chg, RegexOptions.IgnoreCase);
-            return retStr;
+            return Regex.Replace(org, patn, chg, RegexOptions.IgnoreCase);
         }
         //正規表現の検査
         public bool RegxMatch(string orgStr, string patrn)
         {
             // Case-insensitive, matching RegxReplace; an invalid pattern throws ArgumentException.
             Regex rg = new Regex(patrn, RegexOptions.IgnoreCase);
-            Match ma = rg.Match(orgStr);
-            if (ma.Success) return true;
-            else return false;
+            return rg.Match(orgStr).Success;
         }
     }
     /// <summary>

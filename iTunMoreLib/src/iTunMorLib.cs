@@ -56,7 +56,7 @@ namespace iTunMoreLib
                     return;
                 }
                 //メインのプレイリスト取得
-                mainPList = (IITLibraryPlaylist)itunes.LibraryPlaylist;
+                mainPList = itunes.LibraryPlaylist;
 
                 //++******** ユーザープレイリスト取得　********++
                 userPList = GetUserPList();
@@ -72,29 +72,28 @@ namespace iTunMoreLib
             // Walks the whole library; iTunes track collections are 1-based, so the loop runs from
             // 1 to Count inclusive.
             List<IITTrack> rtList = new List<IITTrack>();
-            IITPlaylist itPList = (IITPlaylist)itunes.LibraryPlaylist;
-            IITTrackCollection itTrackList = itPList.Tracks;
+            IITTrackCollection itTrackList = itunes.LibraryPlaylist.Tracks;
 
             for (int i = 1; i <= itTrackList.Count; i++)
             {
                 IITTrack songTrack = itTrackList[i];
-                string torgStr = "";
+                string tagStr = "";
                 switch (srchTag)
                 {
                     case TagID.Album:
-                        torgStr = songTrack.Album;
+                        tagStr = songTrack.Album;
                         break;
                     case TagID.Artist:
-                        torgStr = songTrack.Artist;
+                        tagStr = songTrack.Artist;
                         break;
                     case TagID.Composer:
-                        torgStr = songTrack.Composer;
+                        tagStr = songTrack.Composer;
                         break;
                     case TagID.Name:
-                        torgStr = songTrack.Name;
+                        tagStr = songTrack.Name;
                         break;
                     case TagID.Genre:
-                        torgStr = songTrack.Genre;
+                        tagStr = songTrack.Genre;
                         break;
                     default:
                         break;
@@ -105,15 +104,14 @@ namespace iTunMoreLib
                 // Full is an exact, case-sensitive comparison.
                 if (Containt.Part == cont)
                 {
-                    key = ""; strg = "";
                     key = srchStr.ToLower();
                     // A null or empty tag becomes "", which contains only an empty key.
-                    if (torgStr == "" || torgStr == null) strg = ""; else strg = torgStr.ToLower();
+                    if (tagStr == "" || tagStr == null) strg = ""; else strg = tagStr.ToLower();
                     if (strg.Contains(key)) rtList.Add(songTrack);
                 }
                 else
                 {
-                    if (torgStr == srchStr) rtList.Add(songTrack);
+                    if (tagStr == srchStr) rtList.Add(songTrack);
                 }
 
             }
@@ -125,12 +123,9 @@ namespace iTunMoreLib
         /// <returns></returns>
         private List<IITUserPlaylist> GetUserPList()
         {
-            IITSource itLibrarySource;
             List<IITUserPlaylist> retList = new List<IITUserPlaylist>();
 
             //++******** ユーザープレイリスト取得　********++
-            itLibrarySource = (IITSource)itunes.LibrarySource;
-
             IITSourceCollection itSources = itunes.Sources;
             for (int i = 1; i <= itSources.Count; i++)
             {
@@ -153,14 +148,14 @@ namespace iTunMoreLib
             // Smart-free special kinds only: None means an ordinary user playlist, Folder a
             // playlist folder; built-in special lists are skipped.
             ITUserPlaylistSpecialKind spcNomal = ITUserPlaylistSpecialKind.ITUserPlaylistSpecialKindNone;
-            ITUserPlaylistSpecialKind spcUnk = ITUserPlaylistSpecialKind.ITUserPlaylistSpecialKindFolder;
+            ITUserPlaylistSpecialKind spcFolder = ITUserPlaylistSpecialKind.ITUserPlaylistSpecialKindFolder;
             for (int j = 1; j <= LibSource.Playlists.Count; j++)
             {
                 IITPlaylist PList = LibSource.Playlists[j];
                 if (PList.Kind == ITPlaylistKind.ITPlaylistKindUser)
                 {
                     IITUserPlaylist uPList = (IITUserPlaylist)PList;
-                    if (uPList.SpecialKind == spcNomal || uPList.SpecialKind == spcUnk)
+                    if (uPList.SpecialKind == spcNomal || uPList.SpecialKind == spcFolder)
                     {
                         retList.Add(uPList);
                     }
@@ -207,9 +202,7 @@ namespace iTunMoreLib
         /// <returns>全曲数</returns>
         public int topSerchSongName(string srchStr, ref DataTable songTable)
         {
-            IITTrackCollection itTrackCol;
-            IITPlaylist itPList = (IITPlaylist)mainPList;
-            itTrackCol = itPList.Tracks;
+            IITTrackCollection itTrackCol = mainPList.Tracks;
 
             // Rows are cleared first, so the table holds only this search's results; the table
             // must already have Name, Artist, Album, Genre, ID and Path columns.
@@ -275,12 +268,12 @@ namespace iTunMoreLib
             {
                 DataRow addRow = songTable.NewRow();
 
-                IITTrack ritTrack = itTrackCol[i];
-                addRow["Name"] = ritTrack.Name;
-                addRow["Artist"] = ritTrack.Artist;
-                addRow["Album"] = ritTrack.Album;
-                addRow["Genre"] = ritTrack.Genre;
-                addRow["ID"] = ritTrack.trackID;
+                IITTrack itTrack = itTrackCol[i];
+                addRow["Name"] = itTrack.Name;
+                addRow["Artist"] = itTrack.Artist;
+                addRow["Album"] = itTrack.Album;
+                addRow["Genre"] = itTrack.Genre;
+                addRow["ID"] = itTrack.trackID;
                 songTable.Rows.Add(addRow);
             }
 

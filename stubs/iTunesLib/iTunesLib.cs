@@ -80,7 +80,6 @@ namespace iTunesLib
 	public interface iTunesApp
 	{
 		IITLibraryPlaylist LibraryPlaylist { get; }
-		IITSource LibrarySource { get; }
 		IITSourceCollection Sources { get; }
 		IITPlaylist CreatePlaylist(string playlistName);
 	}
@@ -210,7 +209,6 @@ namespace iTunesLib
 		}
 
 		public IITLibraryPlaylist LibraryPlaylist => library;
-		public IITSource LibrarySource => source;
 		public IITSourceCollection Sources => new ITSourceCollection(new List<IITSource> { source });
 
 		public IITPlaylist CreatePlaylist(string playlistName)
