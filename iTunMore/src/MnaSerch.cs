@@ -36,7 +36,7 @@ namespace iTunMore
 			// selects the comment tag.
 			if (tagID == TagID.Lyric)
 			{
-				List<MP3Frame> frms = new List<MP3Frame>();
+				List<MP3Frame> frms;
 				try
 				{
 					frms = mp3Tag.Read(filPath);
@@ -50,18 +50,15 @@ namespace iTunMore
 					return null;
 
 				retRow = SetDataRow(frms);
-				object d = retRow["Content"];
-				string result = "";
 
 				// A file without an iTunes info frame leaves Content unset, so it counts as no
 				// hit.
 				if (retRow["Content"] == System.DBNull.Value)
 					return null;
 
-				result = (string)retRow["Content"];
+				string result = (string)retRow["Content"];
 
-				int hitPos = -1;
-				hitPos = Util.GetPosMatchStr(result, srchStr);
+				int hitPos = Util.GetPosMatchStr(result, srchStr);
 				retRow["Pos"] = hitPos;
 				if (hitPos >= 0)
 					retRow["Content"] = Util.LimitStr(result, srchStr, hitPos, STRLEN);
@@ -82,8 +79,7 @@ namespace iTunMore
 				if (result == "" || result==null)
 					return null;
 
-				int hitPos = -1;
-				hitPos = Util.GetPosMatchStr(result, srchStr);
+				int hitPos = Util.GetPosMatchStr(result, srchStr);
 				retRow["Pos"] = hitPos;
 				if (hitPos >= 0)
 					retRow["Content"] = Util.LimitStr(result, srchStr, hitPos, STRLEN);

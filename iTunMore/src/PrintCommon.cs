@@ -78,12 +78,12 @@ namespace iTunMore
 		/// The page is laid out landscape: the paper's height becomes the print width and its width
 		/// the height.
 		/// </summary>
-		public PrintCommon(PrintPageEventArgs e, DataGridView _dgv,InitData iniData, int tbIdx)
+		public PrintCommon(PrintPageEventArgs e, DataGridView dgv,InitData iniData, int tbIdx)
 		{
 			a4High = e.PageSettings.PaperSize.Width;
 			a4Wid = e.PageSettings.PaperSize.Height;
 			dgvPrintRwCunt = 0;
-			crntDGV = _dgv;
+			crntDGV = dgv;
 			this.iniData = iniData;
 			tabIdx = tbIdx;
 			SetPrnFildWid();
@@ -98,7 +98,7 @@ namespace iTunMore
 			dgvFildW = new int[crntDGV.Columns.Count];
 			pritCelRect = new RectangleF[dgvFildW.Length];
 			int allW = 0;
-			string clmHead = "";
+			string clmHead;
 			List<int> ints = new List<int>();
 			for (int i = 0; i < crntDGV.Columns.Count; i++)
 			{
@@ -123,18 +123,17 @@ namespace iTunMore
 				tmpIdxWid.Add(crntDGV.Columns[i].DisplayIndex, rectF);
 				allW += (int)colmWid;
 			}
-			double ratioW = 0;
-			ratioW = (double)(this.a4Wid - noWIDTH) / (double)allW;
+			double ratioW = (double)(this.a4Wid - noWIDTH) / allW;
 			allW = 0;
-			int _cunt = 0;
+			int count = 0;
 			foreach (var item in tmpIdxWid)
 			{
 				RectangleF r = new RectangleF();
 				r.Width = item.Value.Width;
 				r.Width *= (float)ratioW;
 				allW += (int)r.Width;
-				_cunt += 1;
-				if (_cunt == tmpIdxWid.Count - 1)
+				count += 1;
+				if (count == tmpIdxWid.Count - 1)
 				{
 					int margin = 10;
 					if (allW > this.a4Wid - noWIDTH)

@@ -39,8 +39,7 @@ namespace iTunMore{
 			}
 			else
 			{
-				string srchL="";
-				srchL = srchStr.ToLower();
+				string srchL = srchStr.ToLower();
 				string orgL = orgStr.ToLower();
 				if (orgL.Contains(srchL))
 					return true;
@@ -67,7 +66,7 @@ namespace iTunMore{
             }
             else//itunes +
             {
-                List<MP3Frame> tagData = new List<MP3Frame>();
+                List<MP3Frame> tagData;
                 try
                 {
                     tagData = mp3Tag.Read(pas);
@@ -100,22 +99,19 @@ namespace iTunMore{
             if (srchStr == "")
                 return 0;
 
-			int retnsInt = -1;
-			int noSrchNum = 0;
             if (orgStr == "" || orgStr == null)
             {
-                return retnsInt;
+                return -1;
             }
             else if (srchStr == "" || srchStr == null)
             {
-                return noSrchNum;
+                return 0;
             }
 
-			string irsLow = "";
-			irsLow = srchStr.ToLower();
+			string srchLow = srchStr.ToLower();
 
-			string findLow = orgStr.ToLower();
-			return findLow.IndexOf(irsLow);
+			string orgLow = orgStr.ToLower();
+			return orgLow.IndexOf(srchLow);
 
 		}
         /// <summary>
@@ -124,28 +120,23 @@ namespace iTunMore{
         /// </summary>
         public static string LimitStr(string contnt, string srchStr, int findPos, int STRLEN)
         {
-            string limStr = "ERR";
-            int iPos = 0;
-            int limLeng = 0;
             // Content shorter than STRLEN is returned whole, so the window never starts below
             // zero.
             if (contnt.Length < STRLEN)
                 return contnt;
 
             int palD = (STRLEN - srchStr.Length) / 2;
-            iPos = findPos - palD;
+            int iPos = findPos - palD;
             if (iPos < 0)
                 iPos = 0;
-            limLeng = iPos + STRLEN;
+            int limLeng = iPos + STRLEN;
 
             // Near the end the window is shifted left so it stays STRLEN long. Example: length 60,
             // start 30 becomes 10.
             if (limLeng > contnt.Length)
                 iPos = contnt.Length - STRLEN;
 
-            limStr = contnt.Substring(iPos, STRLEN);
-
-            return limStr;
+            return contnt.Substring(iPos, STRLEN);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace iTunMore
          public SrchOption srchConditon;
          public List<string> srchPath;
 
-         public string IMINASI;
+         public string noChange;
       }
 
       private struct bgwSeachPara
@@ -42,7 +42,7 @@ namespace iTunMore
          public string serchStr;
          public TagID serchTag;
          public Containt partFull;
-         public List<iTunesLib.IITTrack> KEKAserchTracks;
+         public List<iTunesLib.IITTrack> serchTracks;
       }
 
       bgwMnapara mnaPara;
@@ -161,13 +161,13 @@ namespace iTunMore
          if (bgwSerch.IsBusy) return;
 
          dsSongs.Tables[0].Rows.Clear();
-         if (searchPara.KEKAserchTracks == null)
+         if (searchPara.serchTracks == null)
          {
-            searchPara.KEKAserchTracks = new List<IITTrack>();
+            searchPara.serchTracks = new List<IITTrack>();
          }
          else
          {
-            searchPara.KEKAserchTracks.Clear();
+            searchPara.serchTracks.Clear();
          }
 
          string searchTxt = txtPLSerch.Text.Trim();
@@ -180,9 +180,6 @@ namespace iTunMore
             return;
          }
 
-         //検索タグの表示文字
-         string disStr;
-         disStr = cmbSrchTag.Text;
          TagID searchTag = dispCombo.StrToTag(cmbSrchTag.Text);
          // Partial match lower-cases the query. Full match keeps it as typed.
          if (radFulMch.Checked == false)
@@ -201,13 +198,13 @@ namespace iTunMore
 
          // The list was already reset above; this second reset leaves it empty before the worker
          // starts.
-         if (searchPara.KEKAserchTracks == null)
+         if (searchPara.serchTracks == null)
          {
-            searchPara.KEKAserchTracks = new List<IITTrack>();
+            searchPara.serchTracks = new List<IITTrack>();
          }
          else
          {
-            searchPara.KEKAserchTracks.Clear();
+            searchPara.serchTracks.Clear();
          }
 
          searchPara.serchStr = searchTxt;
@@ -250,10 +247,7 @@ namespace iTunMore
       {
          if (bgwPlist.IsBusy) return;
 
-         string playLstName = "";
-
-         playLstName = txtPList.Text;
-         playLstName = playLstName.Trim();
+         string playLstName = txtPList.Text.Trim();
 
          // The target playlist name comes from the read-only box filled by drag from the playlist
          // list or by the context menu.
@@ -311,7 +305,7 @@ namespace iTunMore
          batchPara.srchPath = new List<string>();
          // The sentinel must be set before any rewrite runs, because SetReplaceStr returns it to
          // mean "skip". Pick a text no real tag value will ever equal.
-         batchPara.IMINASI = "◎○無意味センチネル(交番)○◎";
+         batchPara.noChange = "◎○無意味センチネル(交番)○◎";
 
          if (radiAllTrk.Checked)
          {
@@ -535,10 +529,7 @@ namespace iTunMore
       #region Playlist Busyness
       private void btnAddNewPL_Click(object sender, EventArgs e)
       {
-         string newLstName = "";
-
-         newLstName = txtNewPL.Text;
-         newLstName = newLstName.Trim();
+         string newLstName = txtNewPL.Text.Trim();
 
          if (newLstName == "")
          {
@@ -569,7 +560,7 @@ namespace iTunMore
 
       /// <summary>
       /// Builds a list of checked IDs, but the tracks added are the ones in
-      /// searchPara.KEKAserchTracks.
+      /// searchPara.serchTracks.
       /// </summary>
       private void AddTrackToPlaylist(string playLst, DataSet dsSongs)
       {
@@ -586,7 +577,7 @@ namespace iTunMore
          }
 
          IITUserPlaylist userPlist = userSpPList.Find((s) => s.Name == playLst);
-         foreach (IITTrack trk in searchPara.KEKAserchTracks)
+         foreach (IITTrack trk in searchPara.serchTracks)
          {
             object trkObj = trk;
             userPlist.AddTrack(ref trkObj);
@@ -607,12 +598,11 @@ namespace iTunMore
          mnaTblList.Clear();
          for (int pos = 0; pos < mnaPara.targetFiles.Length; pos++)
          {
-            DataRow mRow = mnaTable.NewRow();
-            //一致していなかったらnullにするので存在するとはかぎらない
             string fName = mnaPara.targetFiles[pos];
             MnaSerch mnaSrch = new MnaSerch(dsSongs);
 
-            mRow = mnaSrch.GetDataRow(fName, mnaPara.serchTag, mnaPara.serchStr);
+            //一致していなかったらnullにするので存在するとはかぎらない
+            DataRow mRow = mnaSrch.GetDataRow(fName, mnaPara.serchTag, mnaPara.serchStr);
             if (mRow != null)
                mnaTblList.Add(mRow);
          }
@@ -637,13 +627,12 @@ namespace iTunMore
                e.Cancel = true;
                return;
             }
-            DataRow mRow = mnaTable.NewRow();
-            //一致していなかったらnullにするので存在するとはかぎらない
             string fName = mnaPara.targetFiles[pos];
             MnaSerch mnaSrch = new MnaSerch(dsSongs);
 
+            //一致していなかったらnullにするので存在するとはかぎらない
             // GetDataRow returns null when the file does not match, so only matches are kept.
-            mRow = mnaSrch.GetDataRow(fName, mnaPara.serchTag, mnaPara.serchStr);
+            DataRow mRow = mnaSrch.GetDataRow(fName, mnaPara.serchTag, mnaPara.serchStr);
             if(mRow!=null)
             mnaTblList.Add(mRow);
          
@@ -675,8 +664,7 @@ namespace iTunMore
          }
          else
          {
-            int foundCount = 0;
-            foundCount = mnaTblList.Count;
+            int foundCount = mnaTblList.Count;
 
             btnMnaSerch.Enabled = true;
             btnMnaSrchCan.Enabled = false;
@@ -751,7 +739,7 @@ namespace iTunMore
             {
                case TagID.Album:
                   setReplaStr = SetReplaceStr(trk.Album);
-                  if (setReplaStr != batchPara.IMINASI)
+                  if (setReplaStr != batchPara.noChange)
                   {
                      trk.Album = setReplaStr;
                      replaCount++;
@@ -760,7 +748,7 @@ namespace iTunMore
 
                case TagID.Artist:
                   setReplaStr = SetReplaceStr(trk.Artist);
-                  if (setReplaStr != batchPara.IMINASI)
+                  if (setReplaStr != batchPara.noChange)
                   {
                      trk.Artist = setReplaStr;
                      replaCount++;
@@ -769,7 +757,7 @@ namespace iTunMore
 
                case TagID.Genre:
                   setReplaStr = SetReplaceStr(trk.Genre);
-                  if (setReplaStr != batchPara.IMINASI)//全文置き換え
+                  if (setReplaStr != batchPara.noChange)//全文置き換え
                   {
                      trk.Genre = setReplaStr;
                      replaCount++;
@@ -777,7 +765,7 @@ namespace iTunMore
                   break;
                case TagID.Name:
                   setReplaStr = SetReplaceStr(trk.Name);
-                  if (setReplaStr != batchPara.IMINASI)
+                  if (setReplaStr != batchPara.noChange)
                   {
                      trk.Name = setReplaStr;
                      replaCount++;
@@ -786,7 +774,7 @@ namespace iTunMore
       
                case TagID.Comment:
                   setReplaStr = SetReplaceStr(trk.Comment);
-                  if (setReplaStr != batchPara.IMINASI)
+                  if (setReplaStr != batchPara.noChange)
                   {
                      trk.Comment = setReplaStr;
                      replaCount++;
@@ -809,7 +797,7 @@ namespace iTunMore
       }
 
       /// <summary>
-      /// Decides what a bulk rewrite writes into a single tag. It returns batchPara.IMINASI, a
+      /// Decides what a bulk rewrite writes into a single tag. It returns batchPara.noChange, a
       /// sentinel meaning "leave this tag alone", or the new value. Callers compare the result with
       /// the sentinel by value, so a replacement string equal to the sentinel text is never
       /// written. A null tag counts as empty. The rules are: search and replace both empty means no
@@ -823,7 +811,7 @@ namespace iTunMore
          // Both strings empty means nothing was asked. This is checked first so the empty-tag rule
          // below does not write an empty string over empty tags.
          if (batchPara.replacStr == "" && batchPara.serchStr == "")
-            return batchPara.IMINASI;
+            return batchPara.noChange;
          else if (batchPara.serchStr == "" && trgetStr == "")
             return batchPara.replacStr;
 
@@ -832,7 +820,7 @@ namespace iTunMore
          if (trgetStr == batchPara.serchStr)
             return batchPara.replacStr;
          else
-            return batchPara.IMINASI;
+            return batchPara.noChange;
       }
 
       private void bgwBatch_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -916,7 +904,7 @@ namespace iTunMore
             {
                case TagID.Album:
                   setReplaStr = SetReplaceStr(trk.Album);
-                  if (setReplaStr != batchPara.IMINASI)
+                  if (setReplaStr != batchPara.noChange)
                   {
                      trk.Album = setReplaStr;
                      replaCount++;
@@ -925,7 +913,7 @@ namespace iTunMore
 
                case TagID.Artist:
                   setReplaStr = SetReplaceStr(trk.Artist);
-                  if (setReplaStr != batchPara.IMINASI)
+                  if (setReplaStr != batchPara.noChange)
                   {
                      trk.Artist = setReplaStr;
                      replaCount++;
@@ -934,7 +922,7 @@ namespace iTunMore
 
                case TagID.Genre:
                   setReplaStr = SetReplaceStr(trk.Genre);
-                  if (setReplaStr != batchPara.IMINASI)//全文置き換え
+                  if (setReplaStr != batchPara.noChange)//全文置き換え
                   {
                      trk.Genre = setReplaStr;
                      replaCount++;
@@ -942,7 +930,7 @@ namespace iTunMore
                   break;
                case TagID.Name:
                   setReplaStr = SetReplaceStr(trk.Name);
-                  if (setReplaStr != batchPara.IMINASI)
+                  if (setReplaStr != batchPara.noChange)
                   {
                      trk.Name = setReplaStr;
                      replaCount++;
@@ -950,7 +938,7 @@ namespace iTunMore
                   break;
                case TagID.Comment:
                   setReplaStr = SetReplaceStr(trk.Comment);
-                  if (setReplaStr != batchPara.IMINASI)
+                  if (setReplaStr != batchPara.noChange)
                   {
                      trk.Comment = setReplaStr;
                      replaCount++;
@@ -1050,7 +1038,7 @@ namespace iTunMore
       #region Serch
       /// <summary>
       /// This walks the whole library on the worker thread. Matching tracks are collected into
-      /// searchPara.KEKAserchTracks, and the grid is filled in RunWorkerCompleted on the UI thread.
+      /// searchPara.serchTracks, and the grid is filled in RunWorkerCompleted on the UI thread.
       /// </summary>
       private void bgwSerch_DoWork(object sender, DoWorkEventArgs e)
       {
@@ -1119,7 +1107,7 @@ namespace iTunMore
                // filter the rewrites use.
                if (trk.KindAsString.Contains("オーディオ"))
                {
-                  searchPara.KEKAserchTracks.Add(trk);
+                  searchPara.serchTracks.Add(trk);
                   foundCount++;
                }
             }
@@ -1185,7 +1173,7 @@ namespace iTunMore
             {
                if (trk.KindAsString.Contains("オーディオ"))
                {
-                  searchPara.KEKAserchTracks.Add(trk);
+                  searchPara.serchTracks.Add(trk);
                   foundCount++;
                }
             }
@@ -1194,10 +1182,10 @@ namespace iTunMore
          btnSerch.Enabled = true;
          btnSechCansl.Enabled = false;
 
-         if (searchPara.KEKAserchTracks.Count > 0)
+         if (searchPara.serchTracks.Count > 0)
          {
             DispDGV dsPGV = new DispDGV(DGVSerch, dgvMna);
-            dsPGV.DispNewTracks(searchPara.KEKAserchTracks, songTable);
+            dsPGV.DispNewTracks(searchPara.serchTracks, songTable);
          }
       }
 
@@ -1228,10 +1216,10 @@ namespace iTunMore
 
          // The grid is filled with whatever was collected, including after cancel or error, so a
          // partial result stays visible.
-         if (searchPara.KEKAserchTracks.Count > 0)
+         if (searchPara.serchTracks.Count > 0)
          {
             DispDGV dsPGV = new DispDGV(DGVSerch, dgvMna);
-            dsPGV.DispNewTracks(searchPara.KEKAserchTracks, songTable);
+            dsPGV.DispNewTracks(searchPara.serchTracks, songTable);
          }
       }
       #endregion
@@ -1251,7 +1239,7 @@ namespace iTunMore
          IITUserPlaylist userPlist = userSpPList.Find((s) => s.Name == this.paraPList
             );
          int transCnt = 0;
-         foreach (IITTrack trk in searchPara.KEKAserchTracks)
+         foreach (IITTrack trk in searchPara.serchTracks)
          {
             if (worker.CancellationPending)
             {
@@ -1324,8 +1312,8 @@ namespace iTunMore
       private void btnDGVClear_Click(object sender, EventArgs e)
       {
          dsSongs.Tables[0].Rows.Clear();
-         if (searchPara.KEKAserchTracks != null)
-            searchPara.KEKAserchTracks.Clear();
+         if (searchPara.serchTracks != null)
+            searchPara.serchTracks.Clear();
 
          statusBar.Value = 0;
          statusLabel.Text = "待機中";
@@ -1353,9 +1341,7 @@ namespace iTunMore
       /// </summary>
       private void cmbDir_SelectedValueChanged(object sender, EventArgs e)
       {
-         string curntItem = "";
-
-         curntItem = cmbDir.Text;
+         string curntItem = cmbDir.Text;
 
          DispStrToCombo dspStrToComb = new DispStrToCombo();
          this.txtDirPath.Text = dspStrToComb.StrToDir(curntItem,iniData.mnaSerchPath);
@@ -1456,7 +1442,6 @@ namespace iTunMore
 
          mnaPara.serchStr = this.txtPLSerch.Text.Trim();
          mnaPara.serchTag = TagID.Lyric;
-         DispDGV GetPath = new DispDGV(DGVSerch, dgvMna);
          // Target files are the checked paths of the search grid (tab index 0), so lyrics are
          // searched only among tracks listed there.
          mnaPara.targetFiles = dsPGV.GetChkPath(0).ToArray();
@@ -1515,9 +1500,7 @@ namespace iTunMore
 
             break;
          }
-         String content = "";
-
-         content = Util.GetContent(fName, mnaPara.serchTag);
+         String content = Util.GetContent(fName, mnaPara.serchTag);
          rtbContent.Text = content;
 
          MarkStringRTB(mnaPara.serchStr, rtbContent);
@@ -1576,7 +1559,6 @@ namespace iTunMore
             {
                break;
             }
-            bool continues = true;
          }
          return true;
       }
@@ -1599,13 +1581,10 @@ namespace iTunMore
             return;
 
          List<string> path = new List<string>();
-         string path1;
          foreach (DataGridViewRow dr in DGVSerch.SelectedRows)
          {
             Console.WriteLine(dr.Index);
-            path1 = "";
-            path1 = (string)dr.Cells["Path"].Value;
-            path.Add(path1);
+            path.Add((string)dr.Cells["Path"].Value);
          }
          string[] files = path.ToArray();
          DataObject d = new DataObject(DataFormats.FileDrop, files);
@@ -1630,9 +1609,7 @@ namespace iTunMore
          DialogResult result;
          string path = this.txtDirPath.Text;
          string findStr = this.cmbDir.SelectedItem.ToString();
-         string msg = "";
-
-         msg = "このフォルダのデータ(" + path + " : " + findStr + ")";
+         string msg = "このフォルダのデータ(" + path + " : " + findStr + ")";
          msg += "を削除しますか？";
 
          if (iniData.mnaSerchPath.ContainsKey(path))
@@ -1731,7 +1708,7 @@ namespace iTunMore
       {
          DispDGV dspDGV = new DispDGV(DGVSerch, dgvMna);
          int selIdx = tabTask.SelectedIndex;
-         List<string> fileList =  new List<string>();
+         List<string> fileList;
          switch (selIdx)
          {
             case 0:
@@ -1829,7 +1806,6 @@ namespace iTunMore
       /// </summary>
       private void printDoc_PrintPage(object sender, PrintPageEventArgs e)
       {
-         DispDGV dsPGV = new DispDGV(DGVSerch, dgvMna);
          #region プリンタ設定
          //一度プレビューすると設定はおかしくなる
          if (prtHead.printed == false)
@@ -1845,9 +1821,6 @@ namespace iTunMore
             // The list tab names the playlist (none when none is selected), the other the folder.
             prtHead.dirPList = (tabTask.SelectedIndex == 0) ? Convert.ToString(lstPList.SelectedItem) : txtDirPath.Text;
             prInComon.PrintPage = 1;
-            
-
-            int dgvRows = prInComon.CrntDGV.Rows.Count;
 
             //dispStrに入れている対象タグ
             DispStrToCombo util = new DispStrToCombo();
@@ -2007,14 +1980,6 @@ namespace iTunMore
 
          prnComon.PrnPosY = prnComon.PrnPosY + 10;
 
-         //印刷する行数(ここは今まで印刷してきた回数)
-         int prntRowCount = 0;
-         int[] dispIdx = new int[prInComon.DgvDspIndx.Length];
-         for (int i = 0; i < prInComon.DgvDspIndx.Length; i++)
-         {
-            dispIdx[i] = prInComon.DgvDspIndx[i] - 1;
-         }
-
          while (prnComon.DgvPrintRwCunt < prnComon.CrntDGV.RowCount)
          {
             //インデックス(行数)
@@ -2023,14 +1988,14 @@ namespace iTunMore
                PrintX, prnComon.PrnPosY);
 
             DataGridViewRow dgvRow = prnComon.CrntDGV.Rows[prnComon.DgvPrintRwCunt];
-            PrintX += 30;
+            PrintX += prnComon.NoWIDTH;
             //タグの順番を指定どおりに表示する
-            foreach (KeyValuePair<int, RectangleF> cellIdx in prInComon.SrtCelIdxWid)
+            foreach (KeyValuePair<int, RectangleF> cellIdx in prnComon.SrtCelIdxWid)
             {
                //指定の表示順番
                int dspIdx = cellIdx.Key;
 
-               txt = GetDataByDspIdx(dspIdx, prnComon.DgvPrintRwCunt,prInComon.CrntDGV);
+               txt = GetDataByDspIdx(dspIdx, prnComon.DgvPrintRwCunt,prnComon.CrntDGV);
                // Only the first line of a multi-line cell is printed, so each row stays one line
                // high.
                if (txt.Contains("\r"))
@@ -2048,7 +2013,6 @@ namespace iTunMore
                PrintX += (int)cellIdx.Value.Width;
             }
 
-            prntRowCount++;				 //行数 + 1
             prnComon.DgvPrintRwCunt += 1;
             PrintX = 0;
             prnComon.PrnPosY += printFont.Height + 5;	//印刷位置を次の行にする
@@ -2101,8 +2065,7 @@ namespace iTunMore
             prInComon.A4Wid, prInComon.PrnPosY);
 
          //ヘッドデータの印刷
-         string PrnString = "";
-         PrnString = PrintHedField(e, prInComon);
+         PrintHedField(e, prInComon);
          prInComon.PrnPosY += 5;
          e.Graphics.DrawLine(new
             Pen(Color.Black), 0, prInComon.PrnPosY,
@@ -2129,8 +2092,6 @@ namespace iTunMore
          //no
          e.Graphics.DrawString("No", printFont, Brushes.Black,
             PrintX, prInComon.PrnPosY);
-         // The row-number column width comes from NoWIDTH here, while PrintContent uses a fixed 30
-         // px for it.
          PrintX = PrintX + prInComon.NoWIDTH;
 
          //dgvの並び順を無視した順番で表示する
@@ -2202,7 +2163,7 @@ namespace iTunMore
                if (index < 0) return;
 
                string s = (string)l.Items[index];
-               DragDropEffects dde = l.DoDragDrop(s, DragDropEffects.All);
+               l.DoDragDrop(s, DragDropEffects.All);
             }
          }
          else if (e.Button == MouseButtons.Left)
@@ -2214,22 +2175,22 @@ namespace iTunMore
             
             dsSongs.Tables["songTable"].Rows.Clear();
             IITTrackCollection playLst = userPlst.Tracks;
-            if (searchPara.KEKAserchTracks == null)
+            if (searchPara.serchTracks == null)
             {
-               searchPara.KEKAserchTracks = new List<IITTrack>();
+               searchPara.serchTracks = new List<IITTrack>();
             }
             else
             {
-               searchPara.KEKAserchTracks.Clear();
+               searchPara.serchTracks.Clear();
             }
 
             //都合上ここはFor文で回さざるを得ない
             for (int i = 1; i <= playLst.Count; i++)
             {
-               searchPara.KEKAserchTracks.Add(playLst[i]);
+               searchPara.serchTracks.Add(playLst[i]);
             }
             DispDGV dsPGV = new DispDGV(DGVSerch, dgvMna);
-            dsPGV.DispNewTracks(searchPara.KEKAserchTracks, songTable);
+            dsPGV.DispNewTracks(searchPara.serchTracks, songTable);
 
             statusLabel.Text = playLst.Count.ToString() + "項目";
 
