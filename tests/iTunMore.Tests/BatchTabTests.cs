@@ -6,7 +6,7 @@ using Xunit;
 
 namespace iTunMore.Tests
 {
-	/// <summary>Jobs 13 and 14: the tab 一括処理.</summary>
+	/// <summary>The tab 一括処理.</summary>
 	public class BatchTabTests
 	{
 		static List<string> Tags(App app, System.Func<IITTrack, string> tag) => App.Tags(app.Lib.Itunes.LibraryPlaylist.Tracks, tag);
@@ -19,7 +19,7 @@ namespace iTunMore.Tests
 			app.Click("B_btnRepla");
 		}
 
-		// Job 13, all tracks, with the rules of mainForm.SetReplaceStr.
+		// All tracks, with the rules of mainForm.SetReplaceStr.
 		[Fact]
 		public void RewriteAllTracks_WholeValueCaseSensitive_EmptySearchFillsEmptyTags_BothEmptyRefused()
 		{
@@ -42,7 +42,7 @@ namespace iTunMore.Tests
 			});
 		}
 
-		// Job 13, listed tracks; a genre normalisation after it still counts the whole library.
+		// Listed tracks; a genre normalisation after it still counts the whole library.
 		[Fact]
 		public void RewriteListedTracks_OnlyCheckedRows_NoListIsRefused()
 		{
@@ -64,7 +64,6 @@ namespace iTunMore.Tests
 			});
 		}
 
-		// Job 14.
 		[Fact]
 		public void GenreNormalisation_ReplacesEveryMatchingGenre_EmptyReplacementRefused()
 		{

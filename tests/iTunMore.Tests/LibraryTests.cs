@@ -7,7 +7,7 @@ using Xunit;
 
 namespace iTunMore.Tests
 {
-	/// <summary>Job 16: the library calls that the window does not use.</summary>
+	/// <summary>The library calls that the window does not use.</summary>
 	public class LibraryTests
 	{
 		static iTunMorLib Start()
@@ -24,7 +24,7 @@ namespace iTunMore.Tests
 			return table;
 		}
 
-		// Job 16; a composer search reads the composer.
+		// A composer search reads the composer.
 		[Fact]
 		public void SearchTracks_PartIgnoresCase_FullMatchesExactly_ComposerIsRead()
 		{
@@ -35,7 +35,7 @@ namespace iTunMore.Tests
 			Assert.Equal(new[] { "ブルーノート", "Hello World" }, lib.SearchTracks("", TagID.Composer, Containt.Full).Select(t => t.Name));
 		}
 
-		// Job 16; topSerchSongs searches the tag asked for.
+		// topSerchSongs searches the tag asked for.
 		[Fact]
 		public void TopSearches_FillTheCallersTable()
 		{
@@ -52,7 +52,7 @@ namespace iTunMore.Tests
 			Assert.Equal(new[] { "Morning Light", "Night Drive" }, table.Rows.Cast<DataRow>().Select(r => r["Name"]));
 		}
 
-		// Job 16; a normal replace takes whole values only.
+		// A normal replace takes whole values only.
 		[Fact]
 		public void BatchReplace_NormalAndRegex()
 		{
@@ -66,7 +66,6 @@ namespace iTunMore.Tests
 			Assert.Equal(new[] { "J-Pop", "J-Pop", "Rock", "Rock", "jazz", "J-Pop" }, lib.SearchTracks("", TagID.Genre, Containt.Part).Select(t => t.Genre));
 		}
 
-		// Job 16.
 		[Fact]
 		public void Playlists_SameNameCheckAndCreate()
 		{
@@ -76,7 +75,7 @@ namespace iTunMore.Tests
 			Assert.Equal(new[] { "お気に入り", "ドライブ", "ジャンル別", "新規" }, lib.CreatePList("新規").Select(p => p.Name));
 		}
 
-		// Job 16, with the line rules of Utils.GetPatern.
+		// With the line rules of Utils.GetPatern.
 		[Fact]
 		public void LoadRegxPatrn_SkipsCommentsAndLinesWithoutName_BarsInsideThePatternStay()
 		{
@@ -89,7 +88,6 @@ namespace iTunMore.Tests
 			Assert.Throws<FileNotFoundException>(() => lib.LoadRegxPatrn(file + ".none"));
 		}
 
-		// Job 16.
 		[Fact]
 		public void Utils_RegxMatchAndReplaceIgnoreCase()
 		{

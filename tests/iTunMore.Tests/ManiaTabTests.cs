@@ -9,7 +9,7 @@ using Xunit;
 
 namespace iTunMore.Tests
 {
-	/// <summary>Jobs 9 to 12: the tab マニア機能.</summary>
+	/// <summary>The tab マニア機能.</summary>
 	public class ManiaTabTests
 	{
 		static void FolderSearch(App app, string dir, bool lyrics, string text, bool recurse = false)
@@ -23,7 +23,7 @@ namespace iTunMore.Tests
 			app.Click("btnMnaSerch");
 		}
 
-		// Job 9; the lyrics are read, not the comments, and a missing folder is refused.
+		// The lyrics are read, not the comments, and a missing folder is refused.
 		[Fact]
 		public void FolderSearch_FindsLyricsOrComments_SubfoldersOnlyWhenRecursive()
 		{
@@ -50,7 +50,6 @@ namespace iTunMore.Tests
 			});
 		}
 
-		// Job 10.
 		[Fact]
 		public void ClickResult_ShowsWholeTextWithHitsMarked_PrintSavesHeaderAndText()
 		{
@@ -80,7 +79,6 @@ namespace iTunMore.Tests
 			});
 		}
 
-		// Job 11.
 		[Fact]
 		public void FolderPresets_DropFolder_OverwriteAndDelete()
 		{
@@ -114,7 +112,6 @@ namespace iTunMore.Tests
 		static DragEventArgs Drop(params string[] paths) =>
 			new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
 
-		// Job 12.
 		[Fact]
 		public void ResultGridMenu_CopiesCheckedFiles_DoubleClickShowsFileInExplorer()
 		{

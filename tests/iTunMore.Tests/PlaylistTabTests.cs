@@ -6,10 +6,9 @@ using Xunit;
 
 namespace iTunMore.Tests
 {
-	/// <summary>Jobs 2 to 8: the tab プレイリスト・検索.</summary>
+	/// <summary>The tab プレイリスト・検索.</summary>
 	public class PlaylistTabTests
 	{
-		// Job 2.
 		[Fact]
 		public void TagSearch_PartIgnoresCase_FullFindsBlankTags_EmptyPartIsRefused()
 		{
@@ -30,7 +29,6 @@ namespace iTunMore.Tests
 			});
 		}
 
-		// Job 3.
 		[Fact]
 		public void ShowPlaylist_ListsItsTracks()
 		{
@@ -43,7 +41,7 @@ namespace iTunMore.Tests
 			});
 		}
 
-		// Job 4; a name made earlier in the same run is refused too.
+		// A name made earlier in the same run is refused too.
 		[Fact]
 		public void NewPlaylist_IsListed_EmptyAndSameNameMadeInThisRunAreRefused()
 		{
@@ -59,7 +57,6 @@ namespace iTunMore.Tests
 			});
 		}
 
-		// Job 5.
 		[Fact]
 		public void AddTracks_AddsOnlyCheckedRows_NoPlaylistIsRefused()
 		{
@@ -78,7 +75,7 @@ namespace iTunMore.Tests
 			});
 		}
 
-		// Job 6, also before anything was listed.
+		// Clearing works also before anything was listed.
 		[Fact]
 		public void ClearGrid_EmptiesTheList()
 		{
@@ -93,7 +90,7 @@ namespace iTunMore.Tests
 			});
 		}
 
-		// Job 7; the lyrics are read, not the comments.
+		// The lyrics are read, not the comments.
 		[Fact]
 		public void LyricsSearch_SearchesTheListedTracksLyrics_EmptyListIsRefused()
 		{
@@ -112,7 +109,6 @@ namespace iTunMore.Tests
 			});
 		}
 
-		// Job 8.
 		[Fact]
 		public void GridMenu_CopiesCheckedFiles_ShowsFileInExplorer_PrintsPagesByRows()
 		{

@@ -5,10 +5,9 @@ using Xunit;
 
 namespace iTunMore.Tests
 {
-	/// <summary>Jobs 1 and 15: start, and the settings saved on close.</summary>
+	/// <summary>Start, and the settings saved on close.</summary>
 	public class StartTests
 	{
-		// Job 1.
 		[Fact]
 		public void Start_FillsPlaylistsTagCombosAndPatterns()
 		{
@@ -24,7 +23,7 @@ namespace iTunMore.Tests
 			});
 		}
 
-		// Job 1 on a library without playlists: no playlist is selected for a click on the list,
+		// Start on a library without playlists: no playlist is selected for a click on the list,
 		// the list menu or 一覧印刷.
 		[Fact]
 		public void Start_LibraryWithoutPlaylists_NothingNeedsASelectedPlaylist()
@@ -45,7 +44,6 @@ namespace iTunMore.Tests
 			}, library: library);
 		}
 
-		// Job 15.
 		[Fact]
 		public void Close_SavesSizeAndFolderPresets_NextStartRestoresThem()
 		{
