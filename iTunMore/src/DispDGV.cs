@@ -18,9 +18,9 @@ namespace iTunMore
 		private DataGridView DGVsrch;
 		private DataGridView dgvMna;
 
-		public DispDGV(DataGridView DGV,DataGridView dgvMna)
+		public DispDGV(DataGridView dgvSrch,DataGridView dgvMna)
 		{
-			this.DGVsrch = DGV;
+			this.DGVsrch = dgvSrch;
 			this.dgvMna = dgvMna;
 		}
 
@@ -211,14 +211,14 @@ namespace iTunMore
 		private List<string> GatherPath(DataGridView tagetDgv)
 		{
 			List<string> lstPath = new List<string>();
-			string _path = "";
+			string path = "";
 			foreach (DataGridViewRow row in tagetDgv.Rows)
 			{
 				if ((bool)row.Cells["Chk"].Value)
 				{
-					_path = (string)row.Cells["Path"].Value;
-					if(File.Exists(_path))
-						lstPath.Add(_path);
+					path = (string)row.Cells["Path"].Value;
+					if(File.Exists(path))
+						lstPath.Add(path);
 				}
 			}
 			return lstPath;

@@ -1383,9 +1383,9 @@ namespace iTunMore
       ///<para></para>
       /// このフォルダに歌詞がある？
       /// </summary>
-      /// <param name="_p"></param>
+      /// <param name="para"></param>
       /// <param name="dbg"></param>
-      private void ComeLyrcSerch(bgwMnapara _p, bool dbg)
+      private void ComeLyrcSerch(bgwMnapara para, bool dbg)
       {
 
          #region Debug
@@ -1399,7 +1399,7 @@ namespace iTunMore
             btnMnaSerch.Enabled = false;
             btnMnaSrchCan.Enabled = true;
 
-            if (_p.serchTag == TagID.Lyric)
+            if (para.serchTag == TagID.Lyric)
             {
                statusLabel.Text = "歌詞検索中";
             }
@@ -1408,7 +1408,7 @@ namespace iTunMore
                statusLabel.Text = "コメント検索中";
             }
             statusBar.Minimum = 0;
-            // The bar maximum uses the mnaPara field, not the _p copy. Both hold the same files
+            // The bar maximum uses the mnaPara field, not the para copy. Both hold the same files
             // because the struct is passed by value just after being filled.
             statusBar.Maximum = mnaPara.targetFiles.Length;
             statusBar.Value = 0;
